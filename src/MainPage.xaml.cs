@@ -29,7 +29,7 @@ namespace Ideal_Weight.App
             {
                 // Outputs are cleared first so that a result from earlier input does not stay on
                 // screen once the input no longer parses.
-                txtIdealWeightBroca.Text = txtIdealWeightCreff.Text = txtIdealWeightLorentz.Text = txtIdealWeightMonnerot.Text = txtIMC.Text = txtIMG.Text = string.Empty;
+                txtIdealWeightBroca.Text = txtIdealWeightCreff.Text = txtIdealWeightLorentz.Text = txtIdealWeightMonnerot.Text = txtIMC.Text = txtIMG.Text = txtIMCTXT.Text = txtIMGTXT.Text = string.Empty;
                 if ((rdoHomme.IsChecked != null || rdoFemme.IsChecked != null) && !string.IsNullOrEmpty(txtTaille.Text) && !string.IsNullOrEmpty(txtAge.Text))
                 {
                     int taille = 0;
@@ -63,11 +63,10 @@ namespace Ideal_Weight.App
                             // For 170 cm, this gives 70 for a man and 60 otherwise.
                             temp = (taille - 100 - (isMan ? 0 : 10));
                             txtIdealWeightBroca.Text = Math.Round(temp, 2).ToString();
-                            // The division age / 10 is integer division, so an age of 35 adds 3.
-                            // For 170 cm, age 35 and a normal build, the result is 73 * 0.9 =
-                            // 65.7. A slender build multiplies that by 0.9 and a large build by
-                            // 1.1.
-                            temp = (taille - 100 + age / 10) * 0.9 * (isSlender ? 0.9 : (isBig ? 1.1 : 1));
+                            // The divisor is a double, so an age of 35 adds 3.5. For 170 cm, age
+                            // 35 and a normal build, the result is 73.5 * 0.9 = 66.15. A slender
+                            // build multiplies that by 0.9 and a large build by 1.1.
+                            temp = (taille - 100 + age / 10.0) * 0.9 * (isSlender ? 0.9 : (isBig ? 1.1 : 1));
                             txtIdealWeightCreff.Text = Math.Round(temp, 2).ToString();
 
                             // Both comma and dot are mapped to the current culture's separator, so
