@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Controls;
 using Microsoft.Phone;
 using Xunit;
@@ -33,9 +34,14 @@ namespace Ideal_Weight.App.Tests
             Console.SetOut(console);
         }
 
+        protected static readonly string[] Results = { "txtIdealWeightLorentz", "txtIdealWeightBroca", "txtIdealWeightCreff",
+            "txtIdealWeightMonnerot", "txtIMC", "txtIMCTXT", "txtIMG", "txtIMGTXT" };
+
         protected T Find<T>(string name) => (T)Page.FindName(name);
 
         protected string Text(string name) => Page.FindName(name) is TextBox box ? box.Text : Find<TextBlock>(name).Text;
+
+        protected string[] Read(params string[] names) => names.Select(Text).ToArray();
 
         protected void Tap(string name) => Phone.Tap(Page.FindName(name));
 

@@ -11,9 +11,6 @@ namespace Ideal_Weight.App.Tests
     {
         private Panorama Panorama => (Panorama)Find<Grid>("LayoutRoot").Children[0];
 
-        private string[] Results => new[] { "txtIdealWeightLorentz", "txtIdealWeightBroca", "txtIdealWeightCreff",
-            "txtIdealWeightMonnerot", "txtIMC", "txtIMCTXT", "txtIMG", "txtIMGTXT" }.Select(Text).ToArray();
-
         [Fact]
         public void LaunchShowsMainPageInFrench()
         {
@@ -25,7 +22,7 @@ namespace Ideal_Weight.App.Tests
             Assert.Equal("Noter l'application", Find<HyperlinkButton>("HyperlinkButtonRating").Content);
             Assert.Equal(new bool?[] { false, false, false, true, false },
                 new[] { "rdoHomme", "rdoFemme", "rdoGracile", "rdoNormale", "rdoLarge" }.Select(name => Find<RadioButton>(name).IsChecked));
-            Assert.All(Results, Assert.Empty);
+            Assert.All(Read(Results), Assert.Empty);
         }
 
         [Fact]
