@@ -30,7 +30,7 @@ namespace Ideal_Weight.App
                 // Outputs are cleared first so that a result from earlier input does not stay on
                 // screen once the input no longer parses.
                 txtIdealWeightBroca.Text = txtIdealWeightCreff.Text = txtIdealWeightLorentz.Text = txtIdealWeightMonnerot.Text = txtIMC.Text = txtIMG.Text = txtIMCTXT.Text = txtIMGTXT.Text = string.Empty;
-                if ((rdoHomme.IsChecked != null || rdoFemme.IsChecked != null) && !string.IsNullOrEmpty(txtTaille.Text) && !string.IsNullOrEmpty(txtAge.Text))
+                if ((rdoHomme.IsChecked == true || rdoFemme.IsChecked == true) && !string.IsNullOrEmpty(txtTaille.Text) && !string.IsNullOrEmpty(txtAge.Text))
                 {
                     int taille = 0;
                     double poids = 0;

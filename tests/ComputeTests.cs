@@ -24,6 +24,9 @@ namespace Ideal_Weight.App.Tests
         [Fact]
         public void IdealWeightsFollowSexAndBuild()
         {
+            Type("txtAge", "35");
+            Type("txtTaille", "170");
+            Assert.All(Read(Results), Assert.Empty);
             Fill();
             Assert.Equal(new[] { "65", "70", "66,15", "67" }, Read(IdealWeights));
             Tap("rdoFemme");
