@@ -35,7 +35,7 @@ namespace Ideal_Weight.App
                     int taille = 0;
                     double poids = 0;
                     int age = 0;
-                    double indice = 0;
+                    double tailleMetres = 0;
                     double tourPoignet = 0;
 
                     bool isMan = (rdoHomme.IsChecked != null && (bool)rdoHomme.IsChecked);
@@ -49,7 +49,7 @@ namespace Ideal_Weight.App
                     if (Int32.TryParse(txtTaille.Text, out taille))
                     {
                         // Height is converted to metres for the mass index, so 170 becomes 1.7.
-                        indice = (double)taille / 100;
+                        tailleMetres = (double)taille / 100;
 
                         string numberDecimalSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 
@@ -85,7 +85,7 @@ namespace Ideal_Weight.App
                             {
                                 // The index is weight divided by height in metres squared. For 70
                                 // kg and 1.7 m, that is 70 / 2.89 = 24.22.
-                                double imc = poids / (indice * indice);
+                                double imc = poids / (tailleMetres * tailleMetres);
                                 txtIMC.Text = Math.Round(imc, 2).ToString();
                                 // For that index of 24.22 and age 35, a man gets 29.06 + 8.05 -
                                 // 10.8 - 5.4 = 20.91. Otherwise, 10.8 more is added, which gives
