@@ -90,7 +90,7 @@ namespace Ideal_Weight.App
                                 // For that index of 24.22 and age 35, a man gets 29.06 + 8.05 -
                                 // 10.8 - 5.4 = 20.91. Otherwise, 10.8 more is added, which gives
                                 // 31.71.
-                                double img = 1.2 * imc + 0.23 * +age - 10.8 * (isMan ? 1 : 0) - 5.4;
+                                double img = 1.2 * imc + 0.23 * age - 10.8 * (isMan ? 1 : 0) - 5.4;
                                 txtIMG.Text = Math.Round(img, 2).ToString();
 
                                 // Each bound is exclusive on the upper side, so an index of
